@@ -9,6 +9,7 @@ public class Sonidonu : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
+       m_MyAudioSource = GetComponent<AudioSource>();
        m_MyAudioSource.Stop();    
 }
 
