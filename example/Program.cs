@@ -36,7 +36,7 @@ Add<AudioSource>("Armature4");
 Add<AudioSource>("Armature4").gameObject.SetActive(false);
 Add<AudioSource>("Armature5");
 
-Step("First frame: the scripts start, then every frame Resolution sets 380x600 windowed");
+Step("First frame: the scripts start, Resolution sets 380x600 windowed");
 Engine.Frame(0.5f);
 Step("Click Tist, TistDos, Reset and Song twice each: the second click falls inside the lock, or starts Song's second delay");
 foreach (MonoBehaviour clicked in new MonoBehaviour[] { tist, dos, reset, song })

@@ -5,16 +5,13 @@ public class Resolution : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        
+        Screen.SetResolution(380, 600, true);
+        Screen.fullScreen = false;
     }
 
     // Update is called once per frame
     void Update()
     {
-        // Runs every frame, so a size set by the buttons below is replaced by 380x600 windowed on
-        // the next frame.
-        Screen.SetResolution(380, 600, true);
-        Screen.fullScreen = false;
         
     }
     public void resolution1 () {

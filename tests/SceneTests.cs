@@ -121,12 +121,13 @@ public class SceneTests
     }
 
     [Fact]
-    public void ResolutionFramesSetWindowed380x600AndButtonsSetTheirSizes()
+    public void ResolutionStartsWindowed380x600AndButtonsSetSizesThatLast()
     {
         Resolution resolution = Add<Resolution>("Resolution");
         Engine.Frame(0.5f);
         Assert.Equal((380, 600, false), (Screen.width, Screen.height, Screen.fullScreen));
         resolution.resolution1();
+        Engine.Frame(0.5f);
         Assert.Equal((800, 600, false), (Screen.width, Screen.height, Screen.fullScreen));
         resolution.resolution4();
         Assert.Equal((1280, 720, false), (Screen.width, Screen.height, Screen.fullScreen));
