@@ -28,7 +28,6 @@ public class ResetAnimation : MonoBehaviour, IPointerDownHandler
         UnityFactory.factory.autoSearch = true;
          // Loads the data as a non-UGUI armature with armature scale 0.01 and texture scale 1.
          UnityFactory.factory.LoadData(data, false, 0.01f, 1f);
-        GameObject gameObject = this.gameObject;
         // factory holds the armature name. The built component lives on this object and is kept
         // for the Play call on click.
         this.animacionn = UnityFactory.factory.BuildArmatureComponent(this.factory, null, null, null, gameObject);

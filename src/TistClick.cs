@@ -38,7 +38,6 @@ public class TistClick : MonoBehaviour, IPointerDownHandler
           GetComponent<AudioSource>();
         UnityFactory.factory.autoSearch = true;
          UnityFactory.factory.LoadData(data, false, 0.01f, 1f);
-        GameObject gameObject = this.gameObject;
         this.animacionn = UnityFactory.factory.BuildArmatureComponent(this.factory, null, null, null, gameObject);
     }
      /// <summary>

@@ -31,7 +31,6 @@ public class TistClickDos : MonoBehaviour, IPointerDownHandler
          GetComponent<AudioSource>();
         UnityFactory.factory.autoSearch = true;
          UnityFactory.factory.LoadData(data, false, 0.01f, 1f);
-        GameObject gameObject = this.gameObject;
         // Builds the armature named by factory from the shared UnityFactory onto this object.
         this.animacionn = UnityFactory.factory.BuildArmatureComponent(this.factory, null, null, null, gameObject);
     }
