@@ -1,5 +1,5 @@
 // Stand-in for the DragonBones runtime for Unity: only what the game's scripts call. Nothing is
-// loaded or drawn: playing an animation prints one plain line and keeps its name.
+// loaded or drawn: playing an animation prints one plain line.
 using System;
 using UnityEngine;
 
@@ -40,11 +40,8 @@ namespace DragonBones
             this.armature = armature;
         }
 
-        public string lastAnimationName { get; private set; }
-
         public void Play(string animationName)
         {
-            lastAnimationName = animationName;
             Console.WriteLine(armature.gameObject.name + ": armature plays " + animationName);
         }
     }
